@@ -1,5 +1,4 @@
 using System;
-using Caltedex.Core.Models;
 
 namespace Caltedex.Core.Parameters
 {

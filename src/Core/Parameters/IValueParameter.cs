@@ -1,4 +1,3 @@
-using Caltedex.Core.Models;
 
 namespace Caltedex.Core.Parameters
 {
