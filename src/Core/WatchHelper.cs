@@ -24,8 +24,15 @@ namespace Caltedex.Core
 		{
 			var request = CreateRequest();
 			_comPortHelper.Open(portName);
-			var response = _comPortHelper.Read(request, _systemSettings.WatchDelay);
-			_comPortHelper.Close();
+			byte[] response;
+			try
+			{
+				response = _comPortHelper.Read(request, _systemSettings.WatchDelay);
+			}
+			finally
+			{
+				_comPortHelper.Close();
+			}
 
 			CheckResponse(response);
 
@@ -83,8 +90,15 @@ namespace Caltedex.Core
 
 			var request = CreateRequest(dateTime);
 			_comPortHelper.Open(portName);
-			var response = _comPortHelper.Read(request, _systemSettings.WatchDelay);
-			_comPortHelper.Close();
+			byte[] response;
+			try
+			{
+				response = _comPortHelper.Read(request, _systemSettings.WatchDelay);
+			}
+			finally
+			{
+				_comPortHelper.Close();
+			}
 			CheckResponse(response);
 
 			var responseDateTime = Convert(response);

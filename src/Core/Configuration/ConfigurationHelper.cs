@@ -134,8 +134,14 @@ namespace Caltedex.Core.Configuration
 			for (var i = 0; i < attemptCount; i++)
 			{
 				_comPortHelper.Open(portName);
-				_comPortHelper.Write(request);
-				_comPortHelper.Close();
+				try
+				{
+					_comPortHelper.Write(request);
+				}
+				finally
+				{
+					_comPortHelper.Close();
+				}
 
 				// Gives the device time to store the block before the read-back.
 				Thread.Sleep(1000);
@@ -158,8 +164,15 @@ namespace Caltedex.Core.Configuration
 			// A read request sends a zero-filled block of the same size as a write request.
 			var request = CreateRequest(new byte[_configurationSettings.ConfigurationRawDataLength], _systemSettings.GetConfigurationParameter);
 			_comPortHelper.Open(portName);
-			var response = _comPortHelper.Read(request, _systemSettings.ConfigurationDelay);
-			_comPortHelper.Close();
+			byte[] response;
+			try
+			{
+				response = _comPortHelper.Read(request, _systemSettings.ConfigurationDelay);
+			}
+			finally
+			{
+				_comPortHelper.Close();
+			}
 
 			// The length is checked first so that the index checks stay in range. Framing errors
 			// and CRC errors throw different messages.
