@@ -41,12 +41,9 @@ namespace Caltedex.Core
 			array[array.Length - 1] = (byte)((crcFull >> 8) & 0xFF);
 		}
 
-		/// <summary>
-		/// The names are reversed: crcHigh gets the low byte and crcLow gets the high byte.
-		/// </summary>
-		public void CalculateCrc(byte[] message, int length, out byte crcHigh, out byte crcLow)
+		public void CalculateCrc(byte[] message, int length, out byte crcLow, out byte crcHigh)
 		{
-			const ushort polinom = 0xA001;
+			const ushort polynomial = 0xA001;
 			ushort crc = 0xFFFF;
 
 			unchecked
@@ -59,12 +56,12 @@ namespace Caltedex.Core
 						if ((crc & 0x0001) == 0)
 							crc >>= 1;
 						else
-							crc = (ushort)((crc >> 1) ^ polinom);
+							crc = (ushort)((crc >> 1) ^ polynomial);
 					}
 				}
 
-				crcLow = (byte)((crc >> 8) & 255);
-				crcHigh = (byte)(crc & 255);
+				crcHigh = (byte)((crc >> 8) & 255);
+				crcLow = (byte)(crc & 255);
 			}
 		}
 
@@ -100,8 +97,8 @@ namespace Caltedex.Core
 				}
 			}
 
-			var highByte = (byte)(crcFull & 0xFF);
-			var lowByte = (byte)((crcFull >> 8) & 0xFF);
+			var lowByte = (byte)(crcFull & 0xFF);
+			var highByte = (byte)((crcFull >> 8) & 0xFF);
 
 			return (highByte == 0) && (lowByte == 0);
 		}
