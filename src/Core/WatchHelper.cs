@@ -105,7 +105,7 @@ namespace Caltedex.Core
 			// The device answers with its clock after the write; the set counts as successful when
 			// that clock is within TimeDifference minutes of the requested time. The sign is
 			// ignored.
-			return System.Math.Abs((dateTime - responseDateTime).TotalMinutes) < _systemSettings.TimeDifference;
+			return Math.Abs((dateTime - responseDateTime).TotalMinutes) < _systemSettings.TimeDifference;
 		}
 
 		private byte[] CreateRequest(DateTime dateTime)

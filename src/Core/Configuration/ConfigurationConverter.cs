@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Caltedex.Core.Extensions;
 using Caltedex.Core.Parameters;
@@ -32,7 +33,7 @@ namespace Caltedex.Core.Configuration
         /// <summary>
         /// Accepts a read-only list so the same code reads the whole buffer and a union's slice.
         /// </summary>
-        private static IParameter ToModel(System.Collections.Generic.IReadOnlyList<byte> rawData, IParameter parameter)
+        private static IParameter ToModel(IReadOnlyList<byte> rawData, IParameter parameter)
         {
             switch (parameter)
             {

@@ -1,8 +1,10 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
 using Caltedex.Core.Extensions;
 using Caltedex.Core.Parameters;
+using Caltedex.Parameters;
 
 namespace Caltedex.Core.Configuration
 {
@@ -44,9 +46,9 @@ namespace Caltedex.Core.Configuration
 		/// </summary>
 		private IParameter CreateParameter(IParameter parameter)
 		{
-			var boolParameter = parameter as Caltedex.Parameters.BoolParameter;
+			var boolParameter = parameter as BoolParameter;
 			if (boolParameter != null)
-				return new Caltedex.Parameters.BoolParameter
+				return new BoolParameter
 				{
 					Default = boolParameter.Default,
 					Enable = boolParameter.Enable,
@@ -59,9 +61,9 @@ namespace Caltedex.Core.Configuration
 					PropertyChangeTriggers = boolParameter.PropertyChangeTriggers
 				};
 
-			var intParameter = parameter as Caltedex.Parameters.IntParameter;
+			var intParameter = parameter as IntParameter;
 			if (intParameter != null)
-				return new Caltedex.Parameters.IntParameter
+				return new IntParameter
 				{
 					Default = intParameter.Default,
 					Enable = intParameter.Enable,
@@ -106,7 +108,7 @@ namespace Caltedex.Core.Configuration
 				};
 
 			// Any other IParameter type fails here, so a new type needs its own branch.
-			throw new System.NotSupportedException("Неизвестный тип параметра.");
+			throw new NotSupportedException("Неизвестный тип параметра.");
 		}
 		
 		public Configuration Open(string path)
@@ -197,7 +199,7 @@ namespace Caltedex.Core.Configuration
 			request[_systemSettings.ConfigurationRequestParameterIndex] = parameter;
 			// configData must hold at least ConfigurationRawDataLength bytes, or Array.Copy
 			// throws.
-			System.Array.Copy(configData, 0, request, _systemSettings.ConfigurationRequestRawDataIndex, _configurationSettings.ConfigurationRawDataLength);
+			Array.Copy(configData, 0, request, _systemSettings.ConfigurationRequestRawDataIndex, _configurationSettings.ConfigurationRawDataLength);
 			_crcHelper.CalculateCrc(request);
 
 			return request;

@@ -1,4 +1,3 @@
-
 namespace Caltedex.Core.Parameters
 {
     /// <summary>
