@@ -38,7 +38,7 @@ namespace Caltedex.Core
 		/// </summary>
 		public static SystemSettings Default => new SystemSettings
 		{
-			SlaveId = 0xB0,
+			SlaveId = GlobalParameters.SlaveId,
 			SlaveIndex = 0,
 			CommandIndex = 1,
 			WatchCommand = 0x41,
@@ -55,9 +55,9 @@ namespace Caltedex.Core
 			MaxYear = 2255,
 			MinYear = 2018,
 
-			ConfigurationCommand = 0x45,
-			ConfigurationRequestLength = 42,
-			ConfigurationResponseLength = 38,
+			ConfigurationCommand = GlobalParameters.ConfigCommand,
+			ConfigurationRequestLength = GlobalParameters.ConfigInstrLength,
+			ConfigurationResponseLength = GlobalParameters.ConfigAnswerLength,
 			ConfigurationDelay = 100,
 			ConfigurationRequestParameterIndex = 6,
 			GetConfigurationParameter = 1,
